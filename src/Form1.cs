@@ -75,9 +75,8 @@ namespace WindowsFormsApplication1
             {
                 if (!bas)
                 {
-                    // The block starts to fall only once its bottom is more than one block height
-                    // above the floor. A shorter rise is left where it is.
-                    if (dino.Bottom < ClientSize.Height - dino.Size.Height)
+                    // Once Space is released, a block above the floor falls back to it.
+                    if (dino.Top < ClientSize.Height - dino.Size.Height)
                         falling = true;
                     sayacYukari = 0;
                 }
