@@ -129,6 +129,7 @@ namespace WindowsFormsApplication1
                     a = true;
                     sildex = j;
                     Controls.Remove(cacti[j]);
+                    cacti[j].Dispose();
                     break;
                 }
             }
