@@ -111,7 +111,7 @@ namespace WindowsFormsApplication1
         }
         private void timer3_Tick(object sender, EventArgs e)
         {
-            bool a = false;
+            bool removed = false;
             int sildex = 0;
             // This local hides the static Form1.j. Form1.j is the obstacle count and is written
             // through its qualified name below.
@@ -126,14 +126,14 @@ namespace WindowsFormsApplication1
                 // on later ticks.
                 if (cacti[j].Right + 10 < dino.Left)
                 {
-                    a = true;
+                    removed = true;
                     sildex = j;
                     Controls.Remove(cacti[j]);
                     cacti[j].Dispose();
                     break;
                 }
             }
-            if (a)
+            if (removed)
             {
                 for (j = sildex; j < cacti.Length - 1; j++)
                 {
