@@ -23,7 +23,7 @@ namespace WindowsFormsApplication1
         }
         private void cactus()
         {
-            int sizex, sizey;
+            int left, sizey;
             Label cactus = new Label();
             cactus.BackColor = Color.Green;
             Random rnd = new Random();
@@ -31,10 +31,10 @@ namespace WindowsFormsApplication1
             {
                 // Each new obstacle is placed 7 to 11 block widths beyond the right edge of the
                 // previous one. With a 25 px block, the first one lands between x 175 and 275.
-                sizex = rnd.Next(dino.Size.Width * 7, dino.Size.Width * 11);
+                left = rnd.Next(dino.Size.Width * 7, dino.Size.Width * 11);
             }
             else
-                sizex = rnd.Next(dino.Size.Width * 7 + cacti[j - 1].Right, dino.Size.Width * 11 + cacti[j - 1].Right);
+                left = rnd.Next(dino.Size.Width * 7 + cacti[j - 1].Right, dino.Size.Width * 11 + cacti[j - 1].Right);
             // Two Random instances created within the same clock tick share a seed. The pauses
             // make repeat values less likely.
             System.Threading.Thread.Sleep(20);
@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1
             System.Threading.Thread.Sleep(20);
             cactus.Size = new Size(25, sizey);
             cactus.Top = ClientSize.Height - cactus.Size.Height;
-            cactus.Left = sizex;
+            cactus.Left = left;
             Array.Resize(ref cacti, j + 1);
             cacti[j] = cactus;
             Controls.Add(cacti[j]);
